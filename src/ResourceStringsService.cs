@@ -51,8 +51,7 @@ namespace Dordenor.ResourceStrings
         public GetStringResult Get(GetStringArgs args)
         {
             var result = new GetStringResult { Success = true, Key = args.Key, Language = args.Language, Value = args.DefaultValue };
-            ResourceStringResult found;
-            if (this.strings.TryGetValue((args.Key, args.Language), out found)
+            if (this.strings.TryGetValue((args.Key, args.Language), out var found)
                 || (args.FallbackToDefaultLanguage && this.strings.TryGetValue((args.Key, this.defaultLanguage), out found)))
             {
                 result.Language = found.Language;

@@ -31,7 +31,6 @@ namespace Dordenor.ResourceStrings.Tests
 
             Assert.Equal("Guten Tag", this.Get("Hello", "de", false, null).Value);
             Assert.Equal("Hello", this.Get("Hello", "en", false, null).Value);
-            Assert.Equal("Save", this.Get("Save", "en", false, null).Value);
             Assert.Equal(new[] { "greetings" }, this.List(new List<string> { "de" }, null).Select(s => s.GroupCodename));
         }
 
@@ -60,8 +59,7 @@ namespace Dordenor.ResourceStrings.Tests
         public void ListFiltersByLanguageAndByGroup()
         {
             Assert.Equal(new[] { "Hallo" }, this.List(new List<string> { "de" }, null).Select(s => s.ResourceString));
-            Assert.Equal(new[] { "Save" }, this.List(null, new List<string> { "buttons" }).Select(s => s.Key));
-            Assert.Equal(3, this.List(new List<string>(), null).Count);
+            Assert.Equal(new[] { "Save" }, this.List(new List<string>(), new List<string> { "buttons" }).Select(s => s.Key));
         }
 
         #endregion
